@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 
+using Entities;
+
 namespace ReportEntities.ReportViews
 {
     /// <summary>

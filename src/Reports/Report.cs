@@ -1,0 +1,9 @@
+namespace ReportEntities.Reports
+{
+    /// <summary>
+    /// The report definition that a stored run was made from.
+    /// </summary>
+    public class Report
+    {
+    }
+}
